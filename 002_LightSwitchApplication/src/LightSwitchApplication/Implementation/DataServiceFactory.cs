@@ -11,7 +11,7 @@ namespace LightSwitchApplication.Implementation {
         
         protected override IDataService CreateDataService(System.Type dataServiceType) {
             if ((dataServiceType == typeof(ApplicationData))) {
-                return new ApplicationDataService();
+                return new ApplicationData();
             }
             return base.CreateDataService(dataServiceType);
         }
