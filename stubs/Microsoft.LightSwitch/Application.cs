@@ -272,7 +272,6 @@ namespace Microsoft.LightSwitch.Framework.Server
         protected ServerApplication(IApplicationDefinition applicationDefinition, IDispatcher logicDispatcher)
         {
             Definition = applicationDefinition;
-            Dispatcher = logicDispatcher;
         }
 
         public static ServerApplication<TDataWorkspace> Current
@@ -281,8 +280,6 @@ namespace Microsoft.LightSwitch.Framework.Server
         }
 
         public IApplicationDefinition Definition { get; private set; }
-
-        public IDispatcher Dispatcher { get; private set; }
 
         public IDataWorkspace CreateDataWorkspace()
         {

@@ -213,11 +213,6 @@ namespace Microsoft.LightSwitch.Framework.Client
 
         public event NotifyCollectionChangedEventHandler CollectionChanged;
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
         public T this[int index]
         {
             get { return items[index]; }

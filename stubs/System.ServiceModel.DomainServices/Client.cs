@@ -1,6 +1,5 @@
 // Stand-in for the domain-services library's client side (namespace System.ServiceModel.DomainServices.Client):
 // change-tracked entities in entity sets of a container, and the HTTP client that drives a service contract.
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -22,11 +21,9 @@ namespace System.ServiceModel.DomainServices.Client
     [Flags]
     public enum EntitySetOperations
     {
-        None = 0,
         Add = 1,
         Edit = 2,
-        Remove = 4,
-        All = Add | Edit | Remove
+        Remove = 4
     }
 
     public enum EntityState
@@ -90,7 +87,7 @@ namespace System.ServiceModel.DomainServices.Client
         }
     }
 
-    public abstract class EntitySet : IEnumerable
+    public abstract class EntitySet
     {
         private readonly List<Entity> entities = new List<Entity>();
         private readonly List<Entity> removed = new List<Entity>();
@@ -160,22 +157,12 @@ namespace System.ServiceModel.DomainServices.Client
             }
             entity.EntityState = EntityState.Unmodified;
         }
-
-        public IEnumerator GetEnumerator()
-        {
-            return entities.GetEnumerator();
-        }
     }
 
-    public sealed class EntitySet<TEntity> : EntitySet, IEnumerable<TEntity> where TEntity : Entity
+    public sealed class EntitySet<TEntity> : EntitySet where TEntity : Entity
     {
         internal EntitySet(EntitySetOperations supportedOperations) : base(typeof(TEntity), supportedOperations)
         {
-        }
-
-        IEnumerator<TEntity> IEnumerable<TEntity>.GetEnumerator()
-        {
-            return this.Cast<TEntity>().GetEnumerator();
         }
     }
 
