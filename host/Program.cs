@@ -31,7 +31,7 @@ namespace Host
             return 0;
         }
 
-        public static AggregateCatalog Catalog(params string[] assemblies)
+        private static AggregateCatalog Catalog(params string[] assemblies)
         {
             return new AggregateCatalog(assemblies.Select(a => new AssemblyCatalog(Assembly.Load(a))));
         }
