@@ -79,7 +79,8 @@ namespace Tests
         public void Dispose()
         {
             process.StandardInput.Close();
-            process.WaitForExit(10000);
+            if (!process.WaitForExit(10000))
+                process.Kill();
             Directory.Delete(DataDirectory, true);
         }
     }
