@@ -60,8 +60,11 @@ namespace SqliteEf
                     + Returning(insert.Returning, table, "rowid = last_insert_rowid()");
             }
             if (update != null)
-                return "UPDATE " + table + " SET " + string.Join(", ", update.SetClauses.Cast<DbSetClause>().Select(c => Sql(c.Property) + " = " + Sql(c.Value)))
-                    + " WHERE " + Sql(update.Predicate) + Returning(update.Returning, table, Sql(update.Predicate));
+            {
+                string set = string.Join(", ", update.SetClauses.Cast<DbSetClause>().Select(c => Sql(c.Property) + " = " + Sql(c.Value)));
+                string predicate = Sql(update.Predicate);
+                return "UPDATE " + table + " SET " + set + " WHERE " + predicate + Returning(update.Returning, table, predicate);
+            }
             if (delete != null)
                 return "DELETE FROM " + table + " WHERE " + Sql(delete.Predicate);
             throw new NotSupportedException("The store does not support " + tree.GetType().Name + ".");
