@@ -68,8 +68,9 @@ namespace Host
                     Assign(rows.AddNew(), rest);
                     break;
                 case "edit":
-                    rows.SelectedItem = Row(rows, rest.Split(' ')[0]);
-                    Assign(rows.SelectedItem, rest.Substring(rest.Split(' ')[0].Length));
+                    string id = rest.Split(' ')[0];
+                    rows.SelectedItem = Row(rows, id);
+                    Assign(rows.SelectedItem, rest.Substring(id.Length));
                     break;
                 case "delete":
                     rows.SelectedItem = Row(rows, rest);
@@ -116,8 +117,8 @@ namespace Host
         {
             foreach (Match m in Regex.Matches(assignments, "(\\w+)=(\"[^\"]*\"|\\S*)"))
             {
-                PropertyInfo property = row.GetType().GetProperty(m.Groups[1].Value);
-                if (property == null || !Columns(row.GetType()).Contains(property))
+                PropertyInfo property = Columns(row.GetType()).FirstOrDefault(p => p.Name == m.Groups[1].Value);
+                if (property == null)
                     throw new ArgumentException("No property " + m.Groups[1].Value + ".");
                 property.SetValue(row, Convert.ChangeType(m.Groups[2].Value.Trim('"'), property.PropertyType, CultureInfo.InvariantCulture));
             }
