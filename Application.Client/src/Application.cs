@@ -232,21 +232,16 @@ namespace LightSwitchApplication
                 [System.Diagnostics.DebuggerNonUserCode(), System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "10.0.0.0")]
                 private static global::System.Exception _ShowEditableTable1SetGrid_CanInvoke(Application.DetailsClass d, global::System.Collections.ObjectModel.ReadOnlyCollection<object> args, global::System.Exception ex)
                 {
-                    bool cs = true;
-                    return cs ? null : ex;
+                    return null;
                 }
 
                 [System.Diagnostics.DebuggerNonUserCode(), System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "10.0.0.0")]
                 private static void _ShowEditableTable1SetGrid_InvokeMethod(Application.DetailsClass d, global::System.Collections.ObjectModel.ReadOnlyCollection<object> args)
                 {
-                    bool cs = false;
-                    if (!cs)
-                    {
-                        d.ShowScreen("LightSwitchApplication:EditableTable1SetGrid", () =>
-                            {
-                                return LightSwitchApplication.EditableTable1SetGrid.CreateInstance();
-                            }, args);
-                    }
+                    d.ShowScreen("LightSwitchApplication:EditableTable1SetGrid", () =>
+                        {
+                            return LightSwitchApplication.EditableTable1SetGrid.CreateInstance();
+                        }, args);
                 }
 
                 [System.Diagnostics.DebuggerNonUserCode(), System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "10.0.0.0")]
@@ -258,21 +253,16 @@ namespace LightSwitchApplication
                 [System.Diagnostics.DebuggerNonUserCode(), System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "10.0.0.0")]
                 private static global::System.Exception _ShowSearchTable2Set_CanInvoke(Application.DetailsClass d, global::System.Collections.ObjectModel.ReadOnlyCollection<object> args, global::System.Exception ex)
                 {
-                    bool cs = true;
-                    return cs ? null : ex;
+                    return null;
                 }
 
                 [System.Diagnostics.DebuggerNonUserCode(), System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "10.0.0.0")]
                 private static void _ShowSearchTable2Set_InvokeMethod(Application.DetailsClass d, global::System.Collections.ObjectModel.ReadOnlyCollection<object> args)
                 {
-                    bool cs = false;
-                    if (!cs)
-                    {
-                        d.ShowScreen("LightSwitchApplication:SearchTable2Set", () =>
-                            {
-                                return LightSwitchApplication.SearchTable2Set.CreateInstance();
-                            }, args);
-                    }
+                    d.ShowScreen("LightSwitchApplication:SearchTable2Set", () =>
+                        {
+                            return LightSwitchApplication.SearchTable2Set.CreateInstance();
+                        }, args);
                 }
             }
         }

@@ -85,8 +85,7 @@ namespace LightSwitchApplication
 
             private static bool __EditableTable1SetGrid_InvokeSavingEvent(LightSwitchApplication.EditableTable1SetGrid s)
             {
-                bool result = ((bool)(default(bool)));
-                return result;
+                return false;
             }
 
             private static void __EditableTable1SetGrid_InvokeSavedEvent(LightSwitchApplication.EditableTable1SetGrid s)
@@ -95,8 +94,7 @@ namespace LightSwitchApplication
 
             private static bool __EditableTable1SetGrid_InvokeClosingEvent(LightSwitchApplication.EditableTable1SetGrid s)
             {
-                bool result = ((bool)(default(bool)));
-                return result;
+                return false;
             }
 
             private static void __EditableTable1SetGrid_InvokeCreated(LightSwitchApplication.EditableTable1SetGrid s)
@@ -109,8 +107,7 @@ namespace LightSwitchApplication
 
             private static bool __EditableTable1SetGrid_InvokeSaveErrorEvent(LightSwitchApplication.EditableTable1SetGrid s, System.Exception ex)
             {
-                bool result = ((bool)(default(bool)));
-                return result;
+                return false;
             }
 
             public DetailsClass()

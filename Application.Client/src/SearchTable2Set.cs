@@ -85,8 +85,7 @@ namespace LightSwitchApplication
 
             private static bool __SearchTable2Set_InvokeSavingEvent(LightSwitchApplication.SearchTable2Set s)
             {
-                bool result = ((bool)(default(bool)));
-                return result;
+                return false;
             }
 
             private static void __SearchTable2Set_InvokeSavedEvent(LightSwitchApplication.SearchTable2Set s)
@@ -95,8 +94,7 @@ namespace LightSwitchApplication
 
             private static bool __SearchTable2Set_InvokeClosingEvent(LightSwitchApplication.SearchTable2Set s)
             {
-                bool result = ((bool)(default(bool)));
-                return result;
+                return false;
             }
 
             private static void __SearchTable2Set_InvokeCreated(LightSwitchApplication.SearchTable2Set s)
@@ -109,8 +107,7 @@ namespace LightSwitchApplication
 
             private static bool __SearchTable2Set_InvokeSaveErrorEvent(LightSwitchApplication.SearchTable2Set s, System.Exception ex)
             {
-                bool result = ((bool)(default(bool)));
-                return result;
+                return false;
             }
 
             public DetailsClass()

@@ -33,7 +33,7 @@ namespace LightSwitchApplication
             /// </summary>
             static DetailsClass()
             {
-                { global::System.Object temp = (global::Microsoft.LightSwitch.Details.Framework.DataWorkspaceDataServiceProperty<DataWorkspace, DetailsClass, LightSwitchApplication.ApplicationData>.Entry)PropertySetProperties.ApplicationData; }
+                { global::System.Object temp = PropertySetProperties.ApplicationData; }
             }
 
             public DetailsClass()
@@ -188,8 +188,8 @@ namespace LightSwitchApplication
             /// </summary>
             static DetailsClass()
             {
-                { global::System.Object temp = (global::Microsoft.LightSwitch.Details.Framework.CreateScalarQueryMethod<ApplicationData, DetailsClass, Table1>.Entry)MethodSetProperties.Table1Set_Single; }
-                { global::System.Object temp = (global::Microsoft.LightSwitch.Details.Framework.DataServiceEntitySetProperty<ApplicationData, DetailsClass, Table1>.Entry)PropertySetProperties.Table1Set; }
+                { global::System.Object temp = MethodSetProperties.Table1Set_Single; }
+                { global::System.Object temp = PropertySetProperties.Table1Set; }
             }
 
             public DetailsClass()

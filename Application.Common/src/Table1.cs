@@ -87,8 +87,7 @@ namespace LightSwitchApplication
                 
                 private static bool @_Id_ComputeIsReadOnly(LightSwitchApplication.Table1 @e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void @_Id_Validate(LightSwitchApplication.Table1 @e, Microsoft.LightSwitch.EntityValidationResultsBuilder @r)
@@ -116,8 +115,7 @@ namespace LightSwitchApplication
                 
                 private static bool @_Name_ComputeIsReadOnly(LightSwitchApplication.Table1 @e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void @_Name_Validate(LightSwitchApplication.Table1 @e, Microsoft.LightSwitch.EntityValidationResultsBuilder @r)
@@ -145,8 +143,7 @@ namespace LightSwitchApplication
                 
                 private static bool @_Data1_ComputeIsReadOnly(LightSwitchApplication.Table1 @e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void @_Data1_Validate(LightSwitchApplication.Table1 @e, Microsoft.LightSwitch.EntityValidationResultsBuilder @r)
@@ -188,8 +185,7 @@ namespace LightSwitchApplication
             
             private static bool @__Table1_AllowSaveWithErrors(LightSwitchApplication.Table1 @e)
             {
-                bool result = false;
-                return result;
+                return false;
             }
 
             public interface IImplementation : Microsoft.LightSwitch.Internal.IEntityImplementation
@@ -236,7 +232,7 @@ namespace LightSwitchApplication
         {
             get
             {
-                return (LightSwitchApplication.DataWorkspace)((Microsoft.LightSwitch.Framework.Base.ObjectWithDetails<Microsoft.LightSwitch.Framework.EntitySet<LightSwitchApplication.Table1>, Microsoft.LightSwitch.Details.Framework.EntitySetDetails<LightSwitchApplication.Table1>>)((Microsoft.LightSwitch.Details.Framework.Base.EntityDetails<LightSwitchApplication.Table1, LightSwitchApplication.Table1.DetailsClass> )this.Details).EntitySet).Details.DataService.Details.DataWorkspace;
+                return (LightSwitchApplication.DataWorkspace)this.Details.EntitySet.Details.DataService.Details.DataWorkspace;
             }
         }
         

@@ -176,7 +176,6 @@ namespace LightSwitchApplication
                 
                 {
                     var _ = PropertySetProperties.Id;
-                    ;
                 }
             }
             
@@ -191,8 +190,7 @@ namespace LightSwitchApplication
             
             private static bool __Table2_AllowSaveWithErrors(Table2 e)
             {
-                bool result = false;
-                return result;
+                return false;
             }
             #endregion
             
@@ -340,8 +338,7 @@ namespace LightSwitchApplication
                 #region Id
                 private static bool _Id_ComputeIsReadOnly(Table2 e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void _Id_Validate(Table2 e, EntityValidationResultsBuilder r)
@@ -365,8 +362,7 @@ namespace LightSwitchApplication
                 #region Name
                 private static bool _Name_ComputeIsReadOnly(Table2 e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void _Name_Validate(Table2 e, EntityValidationResultsBuilder r)
@@ -390,8 +386,7 @@ namespace LightSwitchApplication
                 #region Data1
                 private static bool _Data1_ComputeIsReadOnly(Table2 e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void _Data1_Validate(Table2 e, EntityValidationResultsBuilder r)
@@ -415,8 +410,7 @@ namespace LightSwitchApplication
                 #region Data2
                 private static bool _Data2_ComputeIsReadOnly(Table2 e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void _Data2_Validate(Table2 e, EntityValidationResultsBuilder r)

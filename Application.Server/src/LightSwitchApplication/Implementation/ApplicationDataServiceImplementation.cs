@@ -47,33 +47,27 @@ namespace LightSwitchApplication.Implementation {
         }
         
         public IQueryable<Table1> Table1Set_Single(System.Nullable<int> Id) {
-            IQueryable<Table1> result = this.GetQuery<Table1>("Table1Set_All").Where(t => Id.HasValue && t.Id == Id);
-            return result;
+            return this.GetQuery<Table1>("Table1Set_All").Where(t => Id.HasValue && t.Id == Id);
         }
         
         public IQueryable<Table1> Table1Set_SingleOrDefault(System.Nullable<int> Id) {
-            IQueryable<Table1> result = this.GetQuery<Table1>("Table1Set_All").Where(t => Id.HasValue && t.Id == Id);
-            return result;
+            return this.GetQuery<Table1>("Table1Set_All").Where(t => Id.HasValue && t.Id == Id);
         }
         
         public IQueryable<Table1> Table1Set_All() {
-            IQueryable<Table1> result = this.CreateQuery<Table1>("[Table1Set]").AsQueryable();
-            return result;
+            return this.CreateQuery<Table1>("[Table1Set]").AsQueryable();
         }
         
         public IQueryable<Table2> Table2Set_Single(System.Nullable<int> Id) {
-            IQueryable<Table2> result = this.GetQuery<Table2>("Table2Set_All").Where(t => Id.HasValue && t.Id == Id);
-            return result;
+            return this.GetQuery<Table2>("Table2Set_All").Where(t => Id.HasValue && t.Id == Id);
         }
         
         public IQueryable<Table2> Table2Set_SingleOrDefault(System.Nullable<int> Id) {
-            IQueryable<Table2> result = this.GetQuery<Table2>("Table2Set_All").Where(t => Id.HasValue && t.Id == Id);
-            return result;
+            return this.GetQuery<Table2>("Table2Set_All").Where(t => Id.HasValue && t.Id == Id);
         }
         
         public IQueryable<Table2> Table2Set_All() {
-            IQueryable<Table2> result = this.CreateQuery<Table2>("[Table2Set]").AsQueryable();
-            return result;
+            return this.CreateQuery<Table2>("[Table2Set]").AsQueryable();
         }
     }
 }
