@@ -59,8 +59,7 @@ namespace LightSwitchApplication
             [System.Diagnostics.DebuggerNonUserCode(), System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "10.0.0.0")]
             static DetailsClass()
             {
-                global::Microsoft.LightSwitch.Details.Framework.Base.DetailsSetEntry<Application, Application.DetailsClass> _
-                    ;
+                global::Microsoft.LightSwitch.Details.Framework.Base.DetailsSetEntry<Application, Application.DetailsClass> _;
                 _ = CommandSetProperties.ShowEditableTable1SetGrid;
                 _ = MethodSetProperties.ShowEditableTable1SetGrid;
             }
